@@ -39,9 +39,8 @@ public class levelSelectionAnim : MonoBehaviour {
 
 
 		iTween.ScaleAdd(firstlevel_1, iTween.Hash("x",0.15, "y", 0.15, "easeType", iTween.EaseType.easeInQuad, "loopType", iTween.LoopType.pingPong, "time",0.4, "Delay",0));
-		// The ease slot here is given a loop type, and there is no loopType key, so this drift is
-		// not set to ping-pong like the others; it also waits 9 seconds before starting.
-		iTween.MoveAdd(firstlevel_1, iTween.Hash("x",-0.15, "y",-0.15 ,"easeType", iTween.LoopType.pingPong, "time",0.4, "Delay",9));
+		// This drift waits 9 seconds before starting.
+		iTween.MoveAdd(firstlevel_1, iTween.Hash("x",-0.15, "y",-0.15 ,"loopType", iTween.LoopType.pingPong, "time",0.4, "Delay",9));
 
 		// No easeType is given, so iTween's default easing applies to this one.
 		iTween.MoveAdd(firstlevel_2, iTween.Hash("x",0.15,"loopType", iTween.LoopType.pingPong, "time",1.5, "Delay",0));
