@@ -12,6 +12,8 @@ public class iTween : MonoBehaviour
 
 	enum Property { position, scale, alpha }
 
+	static readonly string[] axes = { "x", "y", "z" };
+
 	Property property;
 	bool add, started, done;
 	// Which of x, y and z are given; a fade uses x for the alpha.
@@ -52,10 +54,9 @@ public class iTween : MonoBehaviour
 	{
 		Vector3 p = target.transform.position;
 		float share = Math.Min(1, Time.deltaTime / Number(args["time"]));
-		string[] keys = { "x", "y", "z" };
 		for (int i = 0; i < 3; i++)
-			if (args.ContainsKey(keys[i]))
-				p[i] += (Number(args[keys[i]]) - p[i]) * share;
+			if (args.ContainsKey(axes[i]))
+				p[i] += (Number(args[axes[i]]) - p[i]) * share;
 		target.transform.position = p;
 	}
 
@@ -64,7 +65,7 @@ public class iTween : MonoBehaviour
 		iTween tween = target.AddComponent<iTween>();
 		tween.property = property;
 		tween.add = add;
-		string[] keys = property == Property.alpha ? new[] { "alpha" } : new[] { "x", "y", "z" };
+		string[] keys = property == Property.alpha ? new[] { "alpha" } : axes;
 		for (int i = 0; i < keys.Length; i++)
 			if (args.ContainsKey(keys[i])) {
 				tween.given[i] = true;
