@@ -28,6 +28,9 @@ public class gifPlayer : MonoBehaviour
 	void Update()
 	{
 		if (giraffeBack) {
+			StopAllCoroutines ();
+			beingHandled = false;
+			cobool = true;
 			StartCoroutine (HandleIt ());
 			giraffeBack=false;
 		}

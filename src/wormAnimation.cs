@@ -28,6 +28,9 @@ public class wormAnimation : MonoBehaviour
 	void Update()
 	{
 		if (WormBack) {
+			StopAllCoroutines ();
+			beingHandled = false;
+			cobool = true;
 			StartCoroutine (HandleIt ());
 			WormBack=false;
 		}

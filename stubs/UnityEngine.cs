@@ -141,6 +141,11 @@ namespace UnityEngine
 			Resume(routine);
 		}
 
+		public void StopAllCoroutines()
+		{
+			routines.Clear();
+		}
+
 		// Runs a coroutine to its next yield; a WaitForSeconds holds it until that many seconds on.
 		void Resume(IEnumerator routine)
 		{

@@ -72,9 +72,9 @@ public class JobTests
 		Assert.True(t.position.x < -1.5f);
 		Program.RunTo(5f);
 		gifPlayer.giraffeBack = true;
+		// giraffeBack restarts the 15-second timer, so the reset comes 15 s after it was set, and only then.
 		Program.RunTo(15.1f);
-		Assert.Equal(1, t.position.x, 0.05f);
-		// The extra reset from giraffeBack, 15 s after it was set; y and z stay where the reset put them.
+		Assert.True(t.position.x < -5);
 		Program.RunTo(20.1f);
 		Assert.Equal(1, t.position.x, 0.1f);
 		Assert.Equal(-1, t.position.y);
@@ -95,14 +95,14 @@ public class JobTests
 		wormAnimation.WormBack = true;
 		Program.RunTo(10f);
 		Assert.True(t.position.x < before.x - 1 && t.position.y > before.y + 1);
+		// WormBack restarts the 23-second timer, so the reset comes 23 s after it was set, and only then.
 		Program.RunTo(23.1f);
-		Assert.Equal(1, t.position.x, 0.1f);
-		Assert.Equal(-1, t.position.y, 0.1f);
+		Assert.True(t.position.x < 0);
 		Program.RunTo(28f);
 		Assert.True(t.position.x < 0);
-		// The extra reset from WormBack, 23 s after it was set.
 		Program.RunTo(28.1f);
 		Assert.Equal(1, t.position.x, 0.1f);
+		Assert.Equal(-1, t.position.y, 0.1f);
 	}
 
 	[Fact]
