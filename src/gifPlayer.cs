@@ -50,10 +50,7 @@ public class gifPlayer : MonoBehaviour
 		if (beingHandled) {
 			beingHandled = false;
 			
-			float t1 = giraffePosition.transform.position.x;
-			float t2 = (float)giraffePosition.transform.position.y;
-			float t3 = giraffePosition.transform.position.z;
-			Imagebc.transform.position = new Vector3 (t1, t2, t3);
+			Imagebc.transform.position = giraffePosition.transform.position;
 			cobool=false;
 		}
 	}

@@ -48,10 +48,7 @@ public class wormAnimation : MonoBehaviour
 		if (beingHandled) {
 			beingHandled = false;
 			
-			float t1 = wormPosition.transform.position.x;
-			float t2 = (float)wormPosition.transform.position.y;
-			float t3 = wormPosition.transform.position.z;
-			Imagebc.transform.position = new Vector3 (t1, t2, t3);
+			Imagebc.transform.position = wormPosition.transform.position;
 			cobool=false;
 		}
 	}
