@@ -13,8 +13,8 @@ public class gifPlayer : MonoBehaviour
 	private bool beingHandled = false;
 	private bool cobool = false;
 	/// <summary>
-	/// Static, so setting it from any script restarts the 15-second reset timer on every gifPlayer
-	/// instance.
+	/// Static, so any script can set it; the first gifPlayer to update then clears it and restarts
+	/// its 15-second reset timer.
 	/// </summary>
 	public static bool giraffeBack= false;
 	private float framesPerSecond=6.0f;

@@ -27,8 +27,8 @@ public class gifanimation : MonoBehaviour
 	
 	
 	/// <summary>
-	/// Static and shared, so one set spawns a copy from every gifanimation instance whose Update
-	/// sees it first.
+	/// Static, so any script can set it; the first gifanimation to update then clears it and
+	/// spawns one copy.
 	/// </summary>
 	public static bool destroybool=false;
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Same scheme as gifPlayer but faster: 35 fps frames, a 13-second ping-pong toward
+/// Same scheme as gifPlayer but faster: 35 fps frames, a 13-second drift toward
 /// wormDestination, and a reset to wormPosition every 23 seconds.
 /// </summary>
 public class wormAnimation : MonoBehaviour
@@ -14,7 +14,8 @@ public class wormAnimation : MonoBehaviour
 	private bool beingHandled = false;
 	private bool cobool = false;
 	/// <summary>
-	/// Static, so any script can restart the reset timer for every worm at once.
+	/// Static, so any script can set it; the first worm to update then clears it and restarts its
+	/// reset timer.
 	/// </summary>
 	public static bool WormBack= false;
 	private float framesPerSecond=35.0f;
